@@ -1,0 +1,9 @@
+using System;
+
+namespace IXTENOR
+{
+    class Defines
+    {
+        public const int Version = 4;
+    }
+}
