@@ -8,11 +8,11 @@ namespace IXTENOR
         int mx;
         int my;
 
-        public float X
+        public int X
         {
             get { return mx; }
         }
-        public float Y
+        public int Y
         {
             get { return my; }
         }
