@@ -32,6 +32,8 @@ namespace IXTENOR
 		private System.Windows.Forms.ToolStripMenuItem folderToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem aboutIXTENORToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem registrationToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem buyNowToolStripMenuItem;
 		private System.Windows.Forms.Button browseButton;
 		/// <summary>
 		/// Items are named by full path, so ContainsKey catches duplicates and thumbnails find
@@ -98,6 +100,8 @@ namespace IXTENOR
 			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.checkForNewVersionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.aboutIXTENORToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.registrationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.buyNowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.browseButton = new System.Windows.Forms.Button();
 			this.previewBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -352,6 +356,8 @@ namespace IXTENOR
 			// 
 			this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.checkForNewVersionToolStripMenuItem,
+            this.registrationToolStripMenuItem,
+            this.buyNowToolStripMenuItem,
             this.aboutIXTENORToolStripMenuItem});
 			this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
 			this.helpToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
@@ -363,6 +369,20 @@ namespace IXTENOR
 			this.checkForNewVersionToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
 			this.checkForNewVersionToolStripMenuItem.Text = "Check for new version";
 			this.checkForNewVersionToolStripMenuItem.Click += new System.EventHandler(this.checkForNewVersionToolStripMenuItem_Click);
+			// 
+			// registrationToolStripMenuItem
+			// 
+			this.registrationToolStripMenuItem.Name = "registrationToolStripMenuItem";
+			this.registrationToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
+			this.registrationToolStripMenuItem.Text = "&Registration...";
+			this.registrationToolStripMenuItem.Click += new System.EventHandler(this.registrationToolStripMenuItem_Click);
+			// 
+			// buyNowToolStripMenuItem
+			// 
+			this.buyNowToolStripMenuItem.Name = "buyNowToolStripMenuItem";
+			this.buyNowToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
+			this.buyNowToolStripMenuItem.Text = "&Buy Now";
+			this.buyNowToolStripMenuItem.Click += new System.EventHandler(this.buyNowToolStripMenuItem_Click);
 			// 
 			// aboutIXTENORToolStripMenuItem
 			// 
