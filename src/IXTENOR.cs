@@ -874,7 +874,7 @@ namespace IXTENOR
 		private bool VersionCheck()
 		{
 			try {
-				var webRequest = WebRequest.Create("https://www.vendor.example/updates/version/ixtenor");
+				var webRequest = WebRequest.Create(Properties.Settings.Default.VersionCheckUrl);
 				webRequest.Proxy = WebRequest.GetSystemWebProxy();
 				// The reply must be exactly "4". Anything else, even with a trailing newline,
 				// counts as newer; network errors count as up to date.

@@ -13,5 +13,16 @@ namespace IXTENOR.Properties
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.vendor.example/updates/version/ixtenor")]
+        public string VersionCheckUrl
+        {
+            get
+            {
+                return ((string)(this["VersionCheckUrl"]));
+            }
+        }
     }
 }
