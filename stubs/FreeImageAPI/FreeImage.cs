@@ -300,6 +300,9 @@ namespace FreeImageAPI
 
         private static bool Writes(FREE_IMAGE_FORMAT format, FREE_IMAGE_TYPE type, int bits)
         {
+            // libfreeimage 3.18 writes past its buffer when it saves a 1-bit PSD (seen under
+            // valgrind), which later crashes the process, so that depth is refused.
+            if (format == FREE_IMAGE_FORMAT.FIF_PSD && type == FREE_IMAGE_TYPE.FIT_BITMAP && bits == 1) return false;
             return type == FREE_IMAGE_TYPE.FIT_BITMAP ? FIFSupportsExportBPP(format, bits == 15 ? 16 : bits) : FIFSupportsExportType(format, type);
         }
 
