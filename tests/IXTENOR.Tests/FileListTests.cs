@@ -91,7 +91,6 @@ namespace IXTENOR.Tests
         {
             Ui.Run(() =>
             {
-                Ui.ClearRegistry();
                 var recent = new RecentChoice("Test Location", 3);
                 foreach (string choice in new[] { "a", "b", "c", "d", "b" })
                 {

@@ -12,7 +12,6 @@ namespace IXTENOR.Tests
         {
             Ui.Run(() =>
             {
-                Ui.ClearRegistry();
                 Ui.WithMain(main =>
                 {
                     Assert.Equal("IXTENOR - Free", main.Text);

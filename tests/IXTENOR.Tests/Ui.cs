@@ -33,8 +33,7 @@ namespace IXTENOR.Tests
 
         static Ui()
         {
-            // Keep the registry, and so the trial and the recent choices, apart from the user's.
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Temp, "registry"));
+            // test.runsettings keeps HOME, and so the registry, apart from the user's.
             // The check at start asks this machine, where nothing listens on the discard port.
             Properties.Settings.Default["VersionCheckUrl"] = "http://127.0.0.1:9/updates/version/ixtenor";
             Directory.CreateDirectory(Temp);
@@ -99,12 +98,17 @@ namespace IXTENOR.Tests
         }
 
         /// <summary>
-        /// Runs test on a shown main window, then waits for its loading threads and closes it.
+        /// Runs test on a shown main window, by default with a fresh trial and no recent
+        /// choices, then waits for its loading threads and closes it.
         /// Each IXTENOR adds its handlers to static events and shares a static effect list, so
         /// both are cleared first, as for a program that starts anew.
         /// </summary>
-        public static void WithMain(Action<IXTENOR> test)
+        public static void WithMain(Action<IXTENOR> test, bool freshRegistry = true)
         {
+            if (freshRegistry)
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(RecentChoice.RegistryKey, false);
+            }
             foreach (var field in typeof(IXTENOR).GetFields(BindingFlags.Static | BindingFlags.NonPublic)
                 .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
             {
@@ -127,12 +131,6 @@ namespace IXTENOR.Tests
             }
         }
 
-        /// <summary>A fresh trial and no recent choices.</summary>
-        public static void ClearRegistry()
-        {
-            Registry.CurrentUser.DeleteSubKeyTree(RecentChoice.RegistryKey, false);
-        }
-
         public static T Get<T>(object obj, string field)
         {
             Type type = obj == null ? typeof(IXTENOR) : obj.GetType();
@@ -148,6 +146,26 @@ namespace IXTENOR.Tests
         public static void Click(object obj, string handler)
         {
             Call(obj, handler, obj, EventArgs.Empty);
+        }
+
+        /// <summary>Picks the save format and export folder, then presses Process.</summary>
+        public static void Process(IXTENOR main, string format, string exportFolder, params string[] files)
+        {
+            Call(main, "AddFiles", new object[] { files });
+            Get<ComboBox>(main, "formatComboBox").SelectedItem = format;
+            Get<ComboBox>(main, "directorySelector").Text = exportFolder;
+            Click(main, "goButton_Click");
+        }
+
+        /// <summary>The colour of a saved image's pixel.</summary>
+        public static Color Pixel(string path, int x, int y)
+        {
+            FIBITMAP dib = FreeImage.LoadEx(path);
+            using (Bitmap bmp = FreeImage.GetBitmap(dib))
+            {
+                FreeImage.Unload(dib);
+                return bmp.GetPixel(x, y);
+            }
         }
 
         /// <summary>A new folder under the tests' temporary folder.</summary>
