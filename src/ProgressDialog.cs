@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using FreeImageAPI;
 
 namespace IXTENOR
@@ -96,6 +98,19 @@ namespace IXTENOR
 
         private void Finish()
         {
+            // Under Mono, a dialog closed while another opened over it (the trial's upgrade prompt)
+            // never returns from ShowDialog, so closing waits until that one is gone.
+            if (Application.OpenForms.Cast<Form>().Any(f => f != this && f.Modal && f.Visible))
+            {
+                Timer retry = new Timer { Interval = 200 };
+                retry.Tick += (s, e) =>
+                {
+                    retry.Dispose();
+                    Finish();
+                };
+                retry.Start();
+                return;
+            }
             if (mFailed.Count > 0)
             {
                 MessageBox.Show(this, "These images could not be converted:\n" + string.Join("\n", mFailed), "Processing");
