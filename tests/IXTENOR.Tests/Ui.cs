@@ -16,8 +16,9 @@ namespace IXTENOR.Tests
 {
     /// <summary>
     /// Runs test bodies on one STA thread with a message loop, as the program runs. Every modal
-    /// dialog that opens meanwhile, but the progress dialog, goes to OnDialog when it is set and
-    /// is then closed; its title and message are recorded in Dialogs. No test waits on a dialog.
+    /// dialog that opens meanwhile but the progress dialog is recorded in Dialogs (title, and a
+    /// message box's text), handed to OnDialog unless it is a message box, and closed, so that no
+    /// test waits on a dialog.
     /// </summary>
     static class Ui
     {
@@ -65,10 +66,24 @@ namespace IXTENOR.Tests
                 if (!handled.Add(form)) continue;
                 var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 Dialogs.Add(form.Text + (text == null ? "" : ": " + text.GetValue(form)));
-                if (OnDialog != null && text == null) OnDialog(form);
-                if (!form.IsDisposed && form.Visible) form.Close();
+                Action<Form> onDialog = text == null ? OnDialog : null;
+                // Handled outside this tick, so that the timer closes what the handler opens.
+                form.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        if (onDialog != null) onDialog(form);
+                    }
+                    catch (Exception e)
+                    {
+                        dialogError = e;
+                    }
+                    if (!form.IsDisposed && form.Visible) form.Close();
+                }));
             }
         }
+
+        private static Exception dialogError;
 
         /// <summary>Runs body on the UI thread, failing after the given time.</summary>
         public static void Run(Action body, int seconds = 120)
@@ -82,6 +97,8 @@ namespace IXTENOR.Tests
                 finally { done.Set(); }
             }));
             Assert.True(done.WaitOne(seconds * 1000), "the test's UI work did not end in time");
+            error = error ?? dialogError;
+            dialogError = null;
             if (error != null) throw new Exception("on the UI thread", error);
         }
 
