@@ -308,7 +308,7 @@ namespace FreeImageAPI
 
         /// <summary>
         /// Saves dib into stream at colorDepth, or with FICD_AUTO at its own depth, else at the
-        /// nearest depth the format writes. False when the format can't write it.
+        /// nearest depth that the format writes. False when the format can't write it.
         /// </summary>
         public static bool SaveToStream(ref FIBITMAP dib, Stream stream, FREE_IMAGE_FORMAT format, FREE_IMAGE_SAVE_FLAGS flags,
             FREE_IMAGE_COLOR_DEPTH colorDepth, bool unloadSource)
@@ -317,15 +317,16 @@ namespace FreeImageAPI
             int wanted = (int)colorDepth >> 8;
             FREE_IMAGE_TYPE type = GetImageType(dib);
             int own = type == FREE_IMAGE_TYPE.FIT_BITMAP && GetBPP(dib) == 16 && GetGreenMask(dib) != 0x7E0 ? 15 : GetBPP(dib);
-            bool asItIs = wanted == 0 && Writes(format, type, own);
-            var depth = asItIs ? null : wanted != 0 ? Depths.FirstOrDefault(x => x.Item1 == wanted)
-                : Depths.Where(x => Writes(format, x.Item2, x.Item1)).OrderBy(x => Math.Abs(x.Item1 - own)).ThenBy(x => -x.Item1).FirstOrDefault();
+            // With FICD_AUTO, the image as it is, then the other depths nearest first, until one saves.
+            var tries = wanted != 0 ? Depths.Where(x => x.Item1 == wanted)
+                : new[] { Depth(own, type, null) }.Concat(Depths.OrderBy(x => Math.Abs(x.Item1 - own)).ThenBy(x => -x.Item1));
             bool saved = false;
-            if (asItIs || (depth != null && Writes(format, depth.Item2, depth.Item1)))
+            foreach (var depth in tries.Where(x => Writes(format, x.Item2, x.Item1)))
             {
-                FIBITMAP output = depth == null ? dib : depth.Item3(dib, colorDepth);
+                FIBITMAP output = depth.Item3 == null ? dib : depth.Item3(dib, colorDepth);
                 saved = !output.IsNull && Save(output, stream, format, flags);
-                if (depth != null && !output.IsNull) Unload(output);
+                if (depth.Item3 != null && !output.IsNull) Unload(output);
+                if (saved) break;
             }
             if (unloadSource)
             {

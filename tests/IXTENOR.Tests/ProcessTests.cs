@@ -15,7 +15,8 @@ namespace IXTENOR.Tests
             {
                 string folder = Ui.NewFolder();
                 string a = Ui.MakeImage(folder, "a.png", 120, 80);
-                string b = Ui.MakeImage(folder, "b.bmp", 90, 60, FREE_IMAGE_FORMAT.FIF_BMP);
+                // JPEG writes neither 48 bits nor the nearest depth, 32: the next, 24, is taken.
+                string b = Ui.MakeImage(folder, "b.png", 90, 60, FREE_IMAGE_FORMAT.FIF_PNG, FREE_IMAGE_COLOR_DEPTH.FICD_48_BPP);
                 Ui.WithMain(main => Ui.Process(main, "JPEG", "\\Export", a, b));
                 Assert.Equal(new[] { 120, 80, 24, 72 }, Ui.Info(Path.Combine(folder, "Export", "a.jpg")));
                 Assert.Equal(new[] { 90, 60, 24, 72 }, Ui.Info(Path.Combine(folder, "Export", "b.jpg")));
