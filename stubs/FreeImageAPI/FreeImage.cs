@@ -298,6 +298,23 @@ namespace FreeImageAPI
             return result;
         }
 
+        private static FIBITMAP Convert(FIBITMAP dib, Tuple<int, FREE_IMAGE_TYPE, Func<FIBITMAP, FREE_IMAGE_COLOR_DEPTH, FIBITMAP>> depth,
+            FREE_IMAGE_COLOR_DEPTH colorDepth)
+        {
+            if (depth.Item2 != FREE_IMAGE_TYPE.FIT_BITMAP || GetImageType(dib) == FREE_IMAGE_TYPE.FIT_BITMAP)
+            {
+                return depth.Item3(dib, colorDepth);
+            }
+            // The bitmap depths convert from an ordinary bitmap, so a 16-bit-per-channel image
+            // becomes one first, and a floating point one is tone mapped.
+            FREE_IMAGE_TYPE type = GetImageType(dib);
+            FIBITMAP standard = type == FREE_IMAGE_TYPE.FIT_RGBA16 ? ConvertTo32Bits(dib)
+                : type == FREE_IMAGE_TYPE.FIT_RGB16 ? ConvertTo24Bits(dib) : ToneMapping(dib, FREE_IMAGE_TMO.FITMO_DRAGO03, 0, 0);
+            FIBITMAP result = depth.Item3(standard, colorDepth);
+            Unload(standard);
+            return result;
+        }
+
         private static bool Writes(FREE_IMAGE_FORMAT format, FREE_IMAGE_TYPE type, int bits)
         {
             // libfreeimage 3.18 writes past its buffer when it saves a 1-bit PSD (seen under
@@ -323,7 +340,7 @@ namespace FreeImageAPI
             bool saved = false;
             foreach (var depth in tries.Where(x => Writes(format, x.Item2, x.Item1)))
             {
-                FIBITMAP output = depth.Item3 == null ? dib : depth.Item3(dib, colorDepth);
+                FIBITMAP output = depth.Item3 == null ? dib : Convert(dib, depth, colorDepth);
                 saved = !output.IsNull && Save(output, stream, format, flags);
                 if (depth.Item3 != null && !output.IsNull) Unload(output);
                 if (saved) break;

@@ -75,7 +75,7 @@ namespace IXTENOR.Tests
             Ui.Run(() =>
             {
                 string folder = Ui.NewFolder();
-                string image = Ui.MakeImage(folder, "photo.png", 64, 48);
+                string image = Ui.MakeImage(folder, "photo.png", 64, 48, FREE_IMAGE_FORMAT.FIF_PNG, FREE_IMAGE_COLOR_DEPTH.FICD_48_BPP);
                 string[] depths = { "radio1", "radio4", "radio8", "radio16555", "radio16565", "radio24", "radio32", "radio48" };
                 Ui.WithMain(main =>
                 {
