@@ -878,7 +878,9 @@ namespace IXTENOR
 				webRequest.Proxy = WebRequest.GetSystemWebProxy();
 				// The reply must be exactly "4". Anything else, even with a trailing newline,
 				// counts as newer; network errors count as up to date.
-				if (!new StreamReader(webRequest.GetResponse().GetResponseStream()).ReadToEnd().Equals(4.ToString())) {
+				// The response is closed, else the connections to the server run out after two checks.
+				using (WebResponse response = webRequest.GetResponse())
+				if (!new StreamReader(response.GetResponseStream()).ReadToEnd().Equals(4.ToString())) {
 					return true;
 				}
 			} catch (Exception) {
