@@ -1,8 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -18,27 +19,30 @@ namespace IXTENOR.Tests
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            var server = new HttpListener();
-            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            server.Start();
-            string newest = "5";
-            new Thread(() =>
+            // A folder laid out as the update-server stand-in, served as the README says.
+            string root = Ui.NewFolder();
+            string version = Path.Combine(root, "updates", "version", "ixtenor");
+            Directory.CreateDirectory(Path.GetDirectoryName(version));
+            File.WriteAllText(version, "5");
+            var server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory " + root)
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+                RedirectStandardOutput = true
+            });
+            for (int tries = 0; ; tries++)
             {
                 try
                 {
-                    while (true)
-                    {
-                        HttpListenerContext context = server.GetContext();
-                        byte[] body = Encoding.ASCII.GetBytes(context.Request.Url.AbsolutePath == "/updates/version/ixtenor" ? newest : "");
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
+                    new TcpClient("127.0.0.1", port).Close();
+                    break;
                 }
-                catch (Exception)
+                catch (SocketException)
                 {
-                    // The server was stopped.
+                    Assert.True(tries < 100, "the update server did not start");
+                    Thread.Sleep(100);
                 }
-            }) { IsBackground = true }.Start();
+            }
             object discard = Properties.Settings.Default["VersionCheckUrl"];
             Properties.Settings.Default["VersionCheckUrl"] = "http://127.0.0.1:" + port + "/updates/version/ixtenor";
             try
@@ -52,13 +56,17 @@ namespace IXTENOR.Tests
                     Ui.Click(main, "checkForNewVersionToolStripMenuItem_Click");
                     Assert.StartsWith("New version available", Ui.Dialogs.Single());
 
-                    newest = "4";
-                    Ui.Dialogs.Clear();
-                    Ui.Click(main, "checkForNewVersionToolStripMenuItem_Click");
-                    Assert.Equal("Latest version: This is the latest version", Ui.Dialogs.Single());
+                    File.WriteAllText(version, "4");
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Ui.Dialogs.Clear();
+                        Ui.Click(main, "checkForNewVersionToolStripMenuItem_Click");
+                        Assert.Equal("Latest version: This is the latest version", Ui.Dialogs.Single());
+                    }
 
                     // With no server it counts as up to date.
-                    server.Stop();
+                    server.Kill();
+                    server.WaitForExit();
                     Ui.Dialogs.Clear();
                     Ui.Click(main, "checkForNewVersionToolStripMenuItem_Click");
                     Assert.Equal("Latest version: This is the latest version", Ui.Dialogs.Single());
@@ -67,7 +75,7 @@ namespace IXTENOR.Tests
             finally
             {
                 Properties.Settings.Default["VersionCheckUrl"] = discard;
-                server.Close();
+                if (!server.HasExited) server.Kill();
             }
         }
 
