@@ -268,26 +268,34 @@ namespace FreeImageAPI
             return dib;
         }
 
-        /// <summary>The depths SaveToStream can convert to: bits, image type, and the conversion.</summary>
-        private static readonly Tuple<int, FREE_IMAGE_TYPE, Func<FIBITMAP, FREE_IMAGE_COLOR_DEPTH, FIBITMAP>>[] Depths =
+        /// <summary>A depth SaveToStream can convert to: its bits, image type, and the conversion.</summary>
+        private sealed class Depth
         {
-            Depth(1, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => (m & FREE_IMAGE_COLOR_DEPTH.FICD_DITHER) != 0 ? Dither(d, 0) : Threshold(d, 128)),
-            Depth(4, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo4Bits(d)),
-            Depth(8, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => (m & FREE_IMAGE_COLOR_DEPTH.FICD_FORCE_GREYSCALE) != 0 ? ConvertToGreyscale(d)
-                : GetBPP(d) > 8 && GetImageType(d) == FREE_IMAGE_TYPE.FIT_BITMAP ? Quantize(d) : ConvertTo8Bits(d)),
-            Depth(15, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo16Bits555(d)),
-            Depth(16, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo16Bits565(d)),
-            Depth(24, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo24Bits(d)),
-            Depth(32, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo32Bits(d)),
-            Depth(48, FREE_IMAGE_TYPE.FIT_RGB16, (d, m) => ConvertToRGB16(d)),
-            Depth(96, FREE_IMAGE_TYPE.FIT_RGBF, (d, m) => ConvertToRGBF(d)),
-        };
+            public readonly int Bits;
+            public readonly FREE_IMAGE_TYPE Type;
+            public readonly Func<FIBITMAP, FREE_IMAGE_COLOR_DEPTH, FIBITMAP> Convert;
 
-        private static Tuple<int, FREE_IMAGE_TYPE, Func<FIBITMAP, FREE_IMAGE_COLOR_DEPTH, FIBITMAP>> Depth(
-            int bits, FREE_IMAGE_TYPE type, Func<FIBITMAP, FREE_IMAGE_COLOR_DEPTH, FIBITMAP> convert)
-        {
-            return Tuple.Create(bits, type, convert);
+            public Depth(int bits, FREE_IMAGE_TYPE type, Func<FIBITMAP, FREE_IMAGE_COLOR_DEPTH, FIBITMAP> convert)
+            {
+                Bits = bits;
+                Type = type;
+                Convert = convert;
+            }
         }
+
+        private static readonly Depth[] Depths =
+        {
+            new Depth(1, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => (m & FREE_IMAGE_COLOR_DEPTH.FICD_DITHER) != 0 ? Dither(d, 0) : Threshold(d, 128)),
+            new Depth(4, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo4Bits(d)),
+            new Depth(8, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => (m & FREE_IMAGE_COLOR_DEPTH.FICD_FORCE_GREYSCALE) != 0 ? ConvertToGreyscale(d)
+                : GetBPP(d) > 8 ? Quantize(d) : ConvertTo8Bits(d)),
+            new Depth(15, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo16Bits555(d)),
+            new Depth(16, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo16Bits565(d)),
+            new Depth(24, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo24Bits(d)),
+            new Depth(32, FREE_IMAGE_TYPE.FIT_BITMAP, (d, m) => ConvertTo32Bits(d)),
+            new Depth(48, FREE_IMAGE_TYPE.FIT_RGB16, (d, m) => ConvertToRGB16(d)),
+            new Depth(96, FREE_IMAGE_TYPE.FIT_RGBF, (d, m) => ConvertToRGBF(d)),
+        };
 
         /// <summary>A colour image to an 8-bit palette of its own colours.</summary>
         private static FIBITMAP Quantize(FIBITMAP dib)
@@ -298,19 +306,20 @@ namespace FreeImageAPI
             return result;
         }
 
-        private static FIBITMAP Convert(FIBITMAP dib, Tuple<int, FREE_IMAGE_TYPE, Func<FIBITMAP, FREE_IMAGE_COLOR_DEPTH, FIBITMAP>> depth,
-            FREE_IMAGE_COLOR_DEPTH colorDepth)
+        /// <summary>
+        /// The bitmap depths convert from an ordinary bitmap, so a 16-bit-per-channel image
+        /// becomes one first, and a floating point one is tone mapped.
+        /// </summary>
+        private static FIBITMAP Convert(FIBITMAP dib, Depth depth, FREE_IMAGE_COLOR_DEPTH colorDepth)
         {
-            if (depth.Item2 != FREE_IMAGE_TYPE.FIT_BITMAP || GetImageType(dib) == FREE_IMAGE_TYPE.FIT_BITMAP)
-            {
-                return depth.Item3(dib, colorDepth);
-            }
-            // The bitmap depths convert from an ordinary bitmap, so a 16-bit-per-channel image
-            // becomes one first, and a floating point one is tone mapped.
             FREE_IMAGE_TYPE type = GetImageType(dib);
+            if (depth.Type != FREE_IMAGE_TYPE.FIT_BITMAP || type == FREE_IMAGE_TYPE.FIT_BITMAP)
+            {
+                return depth.Convert(dib, colorDepth);
+            }
             FIBITMAP standard = type == FREE_IMAGE_TYPE.FIT_RGBA16 ? ConvertTo32Bits(dib)
                 : type == FREE_IMAGE_TYPE.FIT_RGB16 ? ConvertTo24Bits(dib) : ToneMapping(dib, FREE_IMAGE_TMO.FITMO_DRAGO03, 0, 0);
-            FIBITMAP result = depth.Item3(standard, colorDepth);
+            FIBITMAP result = depth.Convert(standard, colorDepth);
             Unload(standard);
             return result;
         }
@@ -335,14 +344,14 @@ namespace FreeImageAPI
             FREE_IMAGE_TYPE type = GetImageType(dib);
             int own = type == FREE_IMAGE_TYPE.FIT_BITMAP && GetBPP(dib) == 16 && GetGreenMask(dib) != 0x7E0 ? 15 : GetBPP(dib);
             // With FICD_AUTO, the image as it is, then the other depths nearest first, until one saves.
-            var tries = wanted != 0 ? Depths.Where(x => x.Item1 == wanted)
-                : new[] { Depth(own, type, null) }.Concat(Depths.OrderBy(x => Math.Abs(x.Item1 - own)).ThenBy(x => -x.Item1));
+            var tries = wanted != 0 ? Depths.Where(x => x.Bits == wanted)
+                : new[] { new Depth(own, type, null) }.Concat(Depths.OrderBy(x => Math.Abs(x.Bits - own)).ThenBy(x => -x.Bits));
             bool saved = false;
-            foreach (var depth in tries.Where(x => Writes(format, x.Item2, x.Item1)))
+            foreach (Depth depth in tries.Where(x => Writes(format, x.Type, x.Bits)))
             {
-                FIBITMAP output = depth.Item3 == null ? dib : Convert(dib, depth, colorDepth);
+                FIBITMAP output = depth.Convert == null ? dib : Convert(dib, depth, colorDepth);
                 saved = !output.IsNull && Save(output, stream, format, flags);
-                if (depth.Item3 != null && !output.IsNull) Unload(output);
+                if (depth.Convert != null && !output.IsNull) Unload(output);
                 if (saved) break;
             }
             if (unloadSource)
