@@ -348,9 +348,9 @@ namespace IXTENOR
 			{
 				path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + directoryText.Remove(0, "Desktop".Length);
 			}
-			else if (directoryText.Length >= 2 && directoryText[1] != ':')
+			else if (directoryText.Length >= 2 && directoryText[1] != ':' && !Path.IsPathRooted(directoryText))
 			{
-				//If the second char is not ':' then it's relative, put '\' between
+				//If the second char is not ':' and it isn't rooted then it's relative, put '\' between
 				if (directoryText[1] != ':')
 				{
 					path = directoryText.Insert(0, "\\");

@@ -82,6 +82,7 @@ namespace IXTENOR.Tests
             Assert.Equal("/photos\\Export", IXTENOR.GetDirectoryFromFile(file, "\\Export"));
             Assert.Equal("/photos\\out", IXTENOR.GetDirectoryFromFile(file, "out"));
             Assert.Equal("D:\\x", IXTENOR.GetDirectoryFromFile(file, "D:\\x"));
+            Assert.Equal("/home/u/out", IXTENOR.GetDirectoryFromFile(file, "/home/u/out"));
             Assert.Equal(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures) + "\\Exported Pictures",
                 IXTENOR.GetDirectoryFromFile(file, "Pictures\\Exported Pictures"));
         }
