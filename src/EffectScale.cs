@@ -17,7 +17,7 @@ namespace IXTENOR
             get { return mPpi; }
         }
 
-        protected EffectScale(int ppi)
+        protected EffectScale(int ppi) : this()
         {
             mPpi = ppi;
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -60,6 +61,8 @@ namespace IXTENOR.Tests
                         Ui.Click(dialog, "btnApply_Click");
                     };
                     Ui.Click(main, "btnResize_Click");
+                    // Scaling runs before the effects in the middle, such as the red-only one.
+                    Assert.True(Ui.Get<List<Effect>>(null, "effectList")[0].CompareTo(new EffectRedOnly()) < 0);
                     Ui.Process(main, "PNG", "\\Export", image);
                     Ui.OnDialog = dialog => reopened = ResizeControls(dialog);
                     Ui.Click(main, "btnResize_Click");
