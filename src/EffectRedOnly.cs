@@ -27,6 +27,7 @@ namespace IXTENOR
             }
 
             var dib2 = FreeImage.CreateFromBitmap(bmp);
+            bmp.Dispose();
 
             FreeImage.Unload(dib);
             dib.SetNull();

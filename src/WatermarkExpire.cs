@@ -46,6 +46,7 @@ namespace IXTENOR
             FreeImage.Unload(dib);
             dib.SetNull();
             dib = FreeImage.CreateFromBitmap(bmp);
+            bmp.Dispose();
         }
     }
 }
