@@ -348,10 +348,10 @@ namespace IXTENOR
 			{
 				path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + directoryText.Remove(0, "Desktop".Length);
 			}
-			else if (directoryText.Length >= 2 && directoryText[1] != ':' && !Path.IsPathRooted(directoryText))
+			else if ((directoryText.Length < 2 || directoryText[1] != ':') && !Path.IsPathRooted(directoryText))
 			{
-				//If the second char is not ':' and it isn't rooted then it's relative, put '\' between
-				if (directoryText[1] != ':')
+				//If there is no second char or it is not ':', and it isn't rooted, then it's relative, put '\' between
+				if (directoryText.Length < 2 || directoryText[1] != ':')
 				{
 					path = directoryText.Insert(0, "\\");
 					path = Path.GetDirectoryName(file) + path;
