@@ -483,6 +483,7 @@ namespace IXTENOR
 					// The offsets centre the image: 273x136 on a 273x189 canvas starts at (0, 26).
 					gfx.DrawImage(Preview, (DesiredSize.Width - tmpSize.Width) / 2, (DesiredSize.Height - tmpSize.Height) / 2, tmpSize.Width, tmpSize.Height);
 				}
+				Preview.Dispose();
 				Preview = preview;
 
 				FreeImage.Unload(dib);
