@@ -567,7 +567,7 @@ namespace IXTENOR
 				// so 2835 gives 72.
 				BeginInvoke(EvSetPreviewText, new object[] {
 					fileName,
-					((((header.biWidth * header.biHeight) * header.biBitCount) / 8) / 1024).ToString(),
+					(((((long)header.biWidth * header.biHeight) * header.biBitCount) / 8) / 1024).ToString(),
 					header.biBitCount.ToString(),
 					Math.Round(header.biXPelsPerMeter * 0.0254).ToString(),
 					header.biWidth.ToString(),
