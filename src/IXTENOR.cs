@@ -577,11 +577,15 @@ namespace IXTENOR
 			}
 			catch (Exception)
 			{
-				// No preview is posted on failure, so a pending request for this same file is
-				// dropped.
-				if (previewImageText.Equals(fileName))
+				// A failure is posted as no image, as LoadImage posts its own, so that SetPreview
+				// drops a pending request for this same file or starts the one queued meanwhile.
+				try
 				{
-					previewImageText = "";
+					BeginInvoke(EvSetPreview, new object[] { null, fileName });
+				}
+				catch (InvalidOperationException)
+				{
+					//The form was closed while the preview loaded
 				}
 			}
 		}
