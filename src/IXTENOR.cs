@@ -186,7 +186,7 @@ namespace IXTENOR
 			using (MemoryStream Tester = new MemoryStream(1024 * 1024))
 			{
 				//For all the colordepth that can be saved
-				for (int i = 3; i < 11; i++)
+				for (int i = 3; i < vals.Length; i++)
 				{
 					int index = i - 3;
 					FREE_IMAGE_COLOR_DEPTH tmpDepth = vals[i];
@@ -693,9 +693,9 @@ namespace IXTENOR
 		//A Standard Pixel Format is seen as one array that contains all the bits
 		private void AdjustPixelBitsRGB(ref FIBITMAP dib)
 		{
-			// Formats whose PixelFormat value is above 139273 are converted; the old handle is
-			// freed and replaced through ref.
-			if ((int)FreeImage.GetPixelFormat(dib) > 139273) //superior to 139273
+			// Formats whose PixelFormat value is above Format32bppRgb are converted; the old handle
+			// is freed and replaced through ref.
+			if (FreeImage.GetPixelFormat(dib) > PixelFormat.Format32bppRgb)
 			{
 				FIBITMAP newDIB = FreeImage.ConvertTo24Bits(dib);
 				FreeImage.Unload(dib);
@@ -881,11 +881,11 @@ namespace IXTENOR
 			try {
 				var webRequest = WebRequest.Create(Properties.Settings.Default.VersionCheckUrl);
 				webRequest.Proxy = WebRequest.GetSystemWebProxy();
-				// The reply must be exactly "4". Anything else, even with a trailing newline,
-				// counts as newer; network errors count as up to date.
+				// The reply must be exactly Defines.Version. Anything else, even with a trailing
+				// newline, counts as newer; network errors count as up to date.
 				// The response is closed, else the connections to the server run out after two checks.
 				using (WebResponse response = webRequest.GetResponse())
-				if (!new StreamReader(response.GetResponseStream()).ReadToEnd().Equals(4.ToString())) {
+				if (!new StreamReader(response.GetResponseStream()).ReadToEnd().Equals(Defines.Version.ToString())) {
 					return true;
 				}
 			} catch (Exception) {
