@@ -22,8 +22,8 @@ namespace IXTENOR
         {
             Size imageSize = new Size((int)FreeImage.GetWidth(dib), (int)FreeImage.GetHeight(dib));
 
-            float desiredAspect = (float)desiredSize.Width / (float)desiredSize.Height;
-            float imageAspect = (float)imageSize.Width / (float)imageSize.Height;
+            float desiredAspect = (float)desiredSize.Width / desiredSize.Height;
+            float imageAspect = (float)imageSize.Width / imageSize.Height;
             float scalingFactor = 0;
 
             // Divide by the side that overflows the box most so both sides fit with the aspect
@@ -31,11 +31,11 @@ namespace IXTENOR
             // enlarges smaller images up to the box.
             if (desiredAspect <= imageAspect)
             {
-                scalingFactor = (float)imageSize.Width / (float)desiredSize.Width;
+                scalingFactor = (float)imageSize.Width / desiredSize.Width;
             }
             else
             {
-                scalingFactor = (float)imageSize.Height / (float)desiredSize.Height;
+                scalingFactor = (float)imageSize.Height / desiredSize.Height;
             }
 
             // Truncation can leave a side one pixel under the box.

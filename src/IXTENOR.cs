@@ -413,11 +413,9 @@ namespace IXTENOR
 			//Something to process the images
 			string[] fileNames = new string[fileList.Items.Count];
 			int i = 0;
-			foreach (object o in fileList.Items)
+			foreach (ListViewItem curr in fileList.Items)
 			{
-				ListViewItem curr = (ListViewItem)o;
-				string path = curr.Text;
-				fileNames[i++] = path;
+				fileNames[i++] = curr.Text;
 			}
 			ProcessImages(fileNames);
 		}
@@ -517,9 +515,9 @@ namespace IXTENOR
 			//Get the current file to load
 			if (fileList.SelectedIndices.Count > 0)
 			{
-				foreach (object i in fileList.SelectedIndices)
+				foreach (int i in fileList.SelectedIndices)
 				{
-					if ((int)i >= fileList.Items.Count)
+					if (i >= fileList.Items.Count)
 					{
 						return null;
 					}
@@ -734,8 +732,7 @@ namespace IXTENOR
 		//OFD functions
 		private void OpenFilesOnOK(Object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			OpenFileDialog tmpOpFD = (OpenFileDialog)sender;
-			AddFiles(tmpOpFD.FileNames);
+			AddFiles(((OpenFileDialog)sender).FileNames);
 		}
 
 		private void folderToolStripMenuItem_Click(object sender, EventArgs e)

@@ -31,8 +31,7 @@ namespace IXTENOR
             bmp.SetResolution(96, 96);
             using (var g = Graphics.FromImage(bmp))
             {
-                var measuredString = new SizeF(0, 0);
-                measuredString = g.MeasureString(mesg, font);
+                var measuredString = g.MeasureString(mesg, font);
                 if (measuredString.Width < desiredTextWidth)
                     font = new Font(FontFamily.GenericSerif, font.SizeInPoints * desiredTextWidth / (measuredString.Width), FontStyle.Bold);
                 // Re-measure wrapped to the width right of the 10-pixel margin so the backing box
