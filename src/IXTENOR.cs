@@ -392,8 +392,8 @@ namespace IXTENOR
 			}
 			// Text not in the list, or matching a recent entry past the three fixed ones, is
 			// recorded as a recent choice.
-			int containsWholePath = directorySelector.Items.IndexOf(directorySelector.Text);
-			if (containsWholePath == -1 || containsWholePath > 2)
+			int directoryIndex = directorySelector.Items.IndexOf(directorySelector.Text);
+			if (directoryIndex == -1 || directoryIndex > 2)
 			{
 				recentExport.Choice(directorySelector.Text);
 				UpdateDirectorySelector();
@@ -475,14 +475,14 @@ namespace IXTENOR
 				Preview = FreeImage.GetBitmap(tmpDIB);
 
 				//Fit it to the picture box
-				Bitmap preview = new Bitmap(DesiredSize.Width, DesiredSize.Height);
-				using (Graphics gfx = Graphics.FromImage(preview))
+				Bitmap canvas = new Bitmap(DesiredSize.Width, DesiredSize.Height);
+				using (Graphics gfx = Graphics.FromImage(canvas))
 				{
 					// The offsets centre the image: 273x136 on a 273x189 canvas starts at (0, 26).
 					gfx.DrawImage(Preview, (DesiredSize.Width - tmpSize.Width) / 2, (DesiredSize.Height - tmpSize.Height) / 2, tmpSize.Width, tmpSize.Height);
 				}
 				Preview.Dispose();
-				Preview = preview;
+				Preview = canvas;
 
 				FreeImage.Unload(dib);
 				FreeImage.Unload(tmpDIB);
@@ -787,8 +787,8 @@ namespace IXTENOR
 		{
 			// Passes the probe results for the current save format, so the dialog can offer only
 			// depths that saved.
-			int selectedIndex = lookupWriteToFIF[formatComboBox.SelectedIndex];
-			Advanced advanced = new Advanced(ValidFormat[selectedIndex], selectedColorDepth);
+			int selectedFormat = lookupWriteToFIF[formatComboBox.SelectedIndex];
+			Advanced advanced = new Advanced(ValidFormat[selectedFormat], selectedColorDepth);
 			advanced.ShowDialog(this);
 			var selection = advanced.GetPixelFormat();
 			// FICD_AUTO leaves the earlier choice in place.
