@@ -351,11 +351,8 @@ namespace IXTENOR
 			else if ((directoryText.Length < 2 || directoryText[1] != ':') && !Path.IsPathRooted(directoryText))
 			{
 				//If there is no second char or it is not ':', and it isn't rooted, then it's relative, put '\' between
-				if (directoryText.Length < 2 || directoryText[1] != ':')
-				{
-					path = directoryText.Insert(0, "\\");
-					path = Path.GetDirectoryName(file) + path;
-				}
+				path = directoryText.Insert(0, "\\");
+				path = Path.GetDirectoryName(file) + path;
 			}
 			else
 			{
